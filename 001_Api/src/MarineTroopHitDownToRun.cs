@@ -200,7 +200,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 					// time.
 					if(!isZombieHit) {
 						isZombieHit = true;
-						Invoke("ZombieHitPlayer", 1.3f);
+						Invoke("SoliderHitPlayer", 1.3f);
 					}
 					
 				}
@@ -220,6 +220,10 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
     }
 	void SoliderHitPlayer() {
 		PlayAudioClip(zombieAttack1, transform.position, 0.7f);
+	}
+	
+	void ZombieRun() {
+		GetComponent<AudioSource>().PlayOneShot(zombieFootStep);
 	}
 	
 	void ReloadAnimStop() {

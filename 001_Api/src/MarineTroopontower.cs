@@ -188,7 +188,7 @@ public class MarineTroopontower : MonoBehaviour {
 					Debug.DrawRay(hit.point, newVect, Color.green);	
 					if(!isZombieHit) {
 						isZombieHit = true;
-						Invoke("ZombieHitPlayer", 1.3f);
+						Invoke("SoliderHitPlayer", 1.3f);
 					}
 					
 				}
@@ -205,6 +205,10 @@ public class MarineTroopontower : MonoBehaviour {
 	}
 	void SoliderHitPlayer() {
 		PlayAudioClip(zombieAttack1, transform.position, 0.7f);
+	}
+	
+	void ZombieRun() {
+		GetComponent<AudioSource>().PlayOneShot(zombieFootStep);
 	}
 	
 	void ReloadAnimStop() {

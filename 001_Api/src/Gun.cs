@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Gun : MonoBehaviour {
+
+	public int AmmoPack;
+	public int Clip;
+}
