@@ -20,6 +20,7 @@ public abstract class SceneTest
         HZInterstitialAd.Clear();
         HZVideoAd.Clear();
         GamePlay.isPause = false;
+        GamePlay.gotAmmo = false;
         AIScanDetectionPlayer.detected = false;
     }
 
