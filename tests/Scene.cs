@@ -22,6 +22,7 @@ public abstract class SceneTest
         GamePlay.isPause = false;
         GamePlay.gotAmmo = false;
         AIScanDetectionPlayer.detected = false;
+        MarineTroopontower.isEnemyHitDown = false;
     }
 
     protected static void Run(float seconds)
@@ -49,4 +50,12 @@ public abstract class SceneTest
     }
 
     protected static int Count(string line) => Engine.log.Count(l => l == line);
+
+    protected static Transform Child(GameObject parent, string name, Vector3 local)
+    {
+        var child = new GameObject(name).transform;
+        child.parent = parent.transform;
+        child.localPosition = local;
+        return child;
+    }
 }
