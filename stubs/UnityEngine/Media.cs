@@ -18,10 +18,7 @@ namespace UnityEngine
         public Material material;
     }
 
-    public class AnimationClip : Object
-    {
-        public float length = 1;
-    }
+    public class AnimationClip : Object { }
 
     public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
@@ -48,7 +45,6 @@ namespace UnityEngine
         }
 
         public AnimationState this[string name] => states.TryGetValue(name, out var s) ? s : states[name] = new AnimationState { name = name };
-        public void AddClip(AnimationClip clip, string newName) => this[newName].length = clip.length;
 
         public bool Play(string animation) => Play(animation, PlayMode.StopSameLayer);
         public bool Play(string animation, PlayMode mode)
@@ -90,7 +86,7 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip, float volumeScale = 1) => played.Add(clip);
     }
 
-    public enum KeyCode { None = 0, F = 102 }
+    public enum KeyCode { F = 102 }
 
     /// <summary>Answers what the host set for this frame: keys held, buttons pressed, a click point.</summary>
     public static class Input

@@ -17,13 +17,13 @@ namespace UnityEngine
     {
         public bool useGravity = true;
         public RigidbodyConstraints constraints;
-        public float drag, angularDrag = 0.05f, mass = 1;
-        /// <summary>What AddForce has given the body, over one physics step of 0.02 s each.</summary>
+        public float drag, angularDrag = 0.05f;
+        /// <summary>What AddForce has given a body of mass 1, over one physics step of 0.02 s each.</summary>
         public Vector3 velocity;
 
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public void MovePosition(Vector3 position) => transform.position = position;
-        public void AddForce(Vector3 force) => velocity += force * (0.02f / mass);
+        public void AddForce(Vector3 force) => velocity += force * 0.02f;
     }
 
     public class Collider : Component
