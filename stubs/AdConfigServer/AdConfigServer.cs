@@ -44,7 +44,10 @@ public static class AdConfigServer
         {
             var reader = new StreamReader(stream, Encoding.ASCII);
             var request = (reader.ReadLine() ?? "").Split(' ');
-            while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+            var length = 0;
+            for (var header = reader.ReadLine(); !string.IsNullOrEmpty(header); header = reader.ReadLine())
+                if (header.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(header.Substring(15));
+            reader.Read(new char[length], 0, length); // so that closing does not reset the connection
             var plan = request.Length == 3 && request[0] == "GET" ? Plan(request[1], plansFile) : null;
             var body = plan ?? "Not Found";
             var reply = (plan == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\nContent-Type: text/plain\r\nContent-Length: "
