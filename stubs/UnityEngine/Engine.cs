@@ -20,7 +20,7 @@ namespace UnityEngine
         /// <summary>Makes an object that stays out of the scene until Instantiate puts a clone in.</summary>
         public static GameObject Prefab(string name) => new GameObject(name, true);
 
-        /// <summary>Empties the scene and the saved prefs, and sets time, input and screen back.</summary>
+        /// <summary>Empties the scene, the saved prefs and the log, and sets time and input back.</summary>
         public static void Reset()
         {
             objects.Clear(); invokes.Clear(); routines.Clear(); pendingDestroys.Clear(); log.Clear();
