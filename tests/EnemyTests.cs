@@ -131,12 +131,15 @@ public class EnemyTests : SceneTest
         var near = Soldier<MarineTroopontower>(Vector3.zero);
         var far = Soldier<MarineTroopontower>(new Vector3(0, 0, -10));
         near.reloadDistance = 20;
+        near.model = Child(near.gameObject, "Model", Vector3.zero);
+        near.model.gameObject.AddComponent<Animation>();
+        near.model.gameObject.AddComponent<CapsuleCollider>();
         Engine.Frame(Dt);
-        Assert.True(near.GetComponent<Animation>().IsPlaying("reload"));
+        Assert.True(near.model.GetComponent<Animation>().IsPlaying("reload"));
         Run(1.85f);
         Assert.Equal((0f, 0f), (near.transform.eulerAngles.y, far.transform.eulerAngles.y));
         Run(2.5f);
-        Assert.False(near.GetComponent<Animation>().IsPlaying("reload"));
+        Assert.False(near.model.GetComponent<Animation>().IsPlaying("reload"));
         Assert.InRange(near.transform.eulerAngles.y, 89, 91);
         Assert.InRange(far.transform.eulerAngles.y, 50, 60);
         Assert.Equal(new[] { "step" }, Played(near));
@@ -216,12 +219,12 @@ public class EnemyTests : SceneTest
         Assert.Equal((money + 500, 1), (StatisticsAll.moneyAll, PlayerPrefs.GetInt("apachi")));
     }
 
-    jetmovement Jet()
+    jetmovement Jet(int points = 8)
     {
         var jet = Make("Jet", "Jet", new Vector3(0, 50, 0));
         jet.AddComponent<Rigidbody>();
         var move = jet.AddComponent<jetmovement>();
-        move.target = Enumerable.Range(1, 8).Select(i => Child(jet, "Route" + i, new Vector3(0, 0, 1000 * i))).ToArray();
+        move.target = Enumerable.Range(1, points).Select(i => Child(jet, "Route" + i, new Vector3(0, 0, 1000 * i))).ToArray();
         foreach (var point in move.target) point.parent = null;
         (move.moveSpeed, move.rotationSpeed, move.runningSpeedFactor, move.damagetoPlayer, move.attackDistance) = (10, 100, 1, 50, 30);
         move.gunEnd = move.MuzzlePos = Child(jet, "gunEnd", Vector3.forward * 3);
@@ -257,6 +260,16 @@ public class EnemyTests : SceneTest
         GamePlay.isPause = true;
         Engine.Frame(Dt);
         Assert.Equal((950f, 2), (play.playerHealth, Clones("Missile")));
+        var shortJet = Jet(3);
+        Engine.Frame(Dt);
+        route.Clear();
+        for (var i = 0; i < 4; i++)
+        {
+            Send(gate, "OnTriggerEnter", shortJet.gameObject);
+            Engine.Frame(Dt);
+            route.Add(shortJet.routeDecision);
+        }
+        Assert.Equal(new[] { 1, 2, 0, 1 }, route);
     }
 
     [Fact]

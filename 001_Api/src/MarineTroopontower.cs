@@ -89,7 +89,7 @@ public class MarineTroopontower : MonoBehaviour {
 				model.GetComponent<Animation>()[ReloadAnim.name].wrapMode = WrapMode.Once;
 				// Layer 6 puts the reload above clips on lower layers.
 				model.GetComponent<Animation>()[ReloadAnim.name].layer = 6;
-				GetComponent<Animation>().Play(ReloadAnim.name);
+				model.GetComponent<Animation>().Play(ReloadAnim.name);
 				
 				// Two seconds later the static isEnemyHitDown is cleared. Until then, every
 				// instance of this class skips the chase branch.
@@ -198,10 +198,10 @@ public class MarineTroopontower : MonoBehaviour {
 	
 	IEnumerator AttackAnimation()
 	{
-		GetComponent<Animation>().CrossFade(attackAnim.name);
+		model.GetComponent<Animation>().CrossFade(attackAnim.name);
 		Invoke("Spark", 0.5f);
 		
-		yield return new WaitForSeconds(GetComponent<Animation>()[attackAnim.name].length);
+		yield return new WaitForSeconds(model.GetComponent<Animation>()[attackAnim.name].length);
 	}
 	void SoliderHitPlayer() {
 		PlayAudioClip(zombieAttack1, transform.position, 0.7f);

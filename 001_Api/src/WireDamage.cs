@@ -20,9 +20,8 @@ public class WireDamage : MonoBehaviour {
 			// Contact costs 1 health, and OnCollisionStay takes 1 more on each physics step while
 			// touching.
 			agent.playerHealth--;
+			MarineTroopHitDownRun.isDrawBloodTexture1 = true;
 		}
-		// This flag is set for any colliding object, not only the player.
-		MarineTroopHitDownRun.isDrawBloodTexture1 = true;
 
 
 	}

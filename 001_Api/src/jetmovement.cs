@@ -115,9 +115,7 @@ public class jetmovement : MonoBehaviour
 						
 			routeDecision ++;
 			
-			// The route wraps at 8 whatever the array length is, so target must hold at least 8
-			// points.
-			routeDecision %= 8; // patrol 8 blocks and then start all over again !!!
+			routeDecision %= target.Length; // patrol all the blocks and then start all over again !!!
 		}
 
 		//rotate to look at the target

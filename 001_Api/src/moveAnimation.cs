@@ -9,9 +9,7 @@ public class moveAnimation : MonoBehaviour
 	
 	void Start () 
 	{
-		// This takes the first NavMeshAgent found in the scene, not necessarily one on this
-		// object.
-		agentN = FindObjectOfType(typeof(UnityEngine.AI.NavMeshAgent)) as UnityEngine.AI.NavMeshAgent;
+		agentN = GetComponent<UnityEngine.AI.NavMeshAgent>();
 	}
 	
 
