@@ -241,14 +241,8 @@ public class EnemyTests : SceneTest
         Run(1);
         Assert.Equal((1000f, 0), (play.playerHealth, Clones("Missile")));
         Assert.InRange(jet.transform.position.z, 9.5f, 10.5f);
-        var route = new List<int>();
-        for (var i = 0; i < 8; i++)
-        {
-            Send(gate, "OnTriggerEnter", jet.gameObject);
-            Engine.Frame(Dt);
-            route.Add(jet.routeDecision);
-        }
-        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 0 }, route);
+        int[] Route(jetmovement j, int gates) => Enumerable.Range(0, gates).Select(_ => { Send(gate, "OnTriggerEnter", j.gameObject); Engine.Frame(Dt); return j.routeDecision; }).ToArray();
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 0 }, Route(jet, 8));
         player.transform.position = jet.transform.position + new Vector3(0, -10, 0);
         Engine.Frame(Dt);
         Assert.Equal((950f, 1, 1), (play.playerHealth, Clones("Missile"), Clones("Flash")));
@@ -262,14 +256,7 @@ public class EnemyTests : SceneTest
         Assert.Equal((950f, 2), (play.playerHealth, Clones("Missile")));
         var shortJet = Jet(3);
         Engine.Frame(Dt);
-        route.Clear();
-        for (var i = 0; i < 4; i++)
-        {
-            Send(gate, "OnTriggerEnter", shortJet.gameObject);
-            Engine.Frame(Dt);
-            route.Add(shortJet.routeDecision);
-        }
-        Assert.Equal(new[] { 1, 2, 0, 1 }, route);
+        Assert.Equal(new[] { 1, 2, 0, 1 }, Route(shortJet, 4));
     }
 
     [Fact]

@@ -258,12 +258,13 @@ public class PlayerTests : SceneTest
         walker.AddComponent<moveAnimation>().targetPoint = point.transform;
         var other = new GameObject("Other walker");
         other.AddComponent<NavMeshAgent>();
-        other.AddComponent<moveAnimation>().targetPoint = new GameObject("Other point").transform;
-        other.GetComponent<moveAnimation>().targetPoint.position = new Vector3(0, 0, -3);
+        var otherPoint = new GameObject("Other point");
+        otherPoint.transform.position = new Vector3(0, 0, -3);
+        other.AddComponent<moveAnimation>().targetPoint = otherPoint.transform;
         Run(0.5f);
         Assert.InRange(walker.transform.position.x, 1, 2);
         Run(1);
-        Assert.Equal((point.transform.position, new Vector3(0, 0, -3)), (walker.transform.position, other.transform.position));
+        Assert.Equal((point.transform.position, otherPoint.transform.position), (walker.transform.position, other.transform.position));
         point.transform.position = new Vector3(3, 0, 3);
         Run(1);
         Assert.Equal(point.transform.position, walker.transform.position);
