@@ -286,7 +286,6 @@ public class EnemySpawner : UnityEngine.MonoBehaviour
         enemyIns25 = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(enemy25, UnityEngine.GameObject.Find("Enemy_Origin_pt25").transform.position, UnityEngine.Quaternion.identity);
         enemyIns26 = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(enemy26, UnityEngine.GameObject.Find("Enemy_Origin_pt26").transform.position, UnityEngine.Quaternion.identity);
         enemyIns27 = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(enemy27, UnityEngine.GameObject.Find("Enemy_Origin_pt27").transform.position, UnityEngine.Quaternion.identity);
-        return;
     }
 
     /// <summary>
@@ -598,19 +597,17 @@ public class EnemySpawner : UnityEngine.MonoBehaviour
         if (enemyIns27 == null && startInsEnemy27)
         {
             // Invoke and CancelInvoke find the method by this string at run time, so it must match
-            // the method name exactly. Point 27's method is named TopEnemy2Invoke27, unlike the
-            // others. Renaming a method without updating its strings stops that point respawning,
-            // with no compile error.
-            Invoke("TopEnemy2Invoke27", 4f);
+            // the method name exactly. Renaming a method without updating its strings stops that
+            // point respawning, with no compile error.
+            Invoke("TopEnemyInvoke27", 4f);
             startInsEnemy27 = false;
         }
         else
         {
             if (count26 >= enemyLimit)
-                CancelInvoke("TopEnemy2Invoke27");
+                CancelInvoke("TopEnemyInvoke27");
         }
 
-        return;
     }
 
     /// <summary>
@@ -801,7 +798,7 @@ public class EnemySpawner : UnityEngine.MonoBehaviour
         count25++;
     }
 
-    public virtual void TopEnemy2Invoke27()
+    public virtual void TopEnemyInvoke27()
     {
         enemyIns27 = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(enemy27, UnityEngine.GameObject.Find("Enemy_Origin_pt27").transform.position, UnityEngine.Quaternion.identity);
         startInsEnemy27 = true;
