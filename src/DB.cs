@@ -57,15 +57,13 @@ public class DB : MonoBehaviour
         // Success
         if (www.error == null)
           {
-			string response = string.Empty;
-			response = www.text;
+			string response = www.text;
 
 			// A reply of "3,0,2,0,5" gives onLoad=3, onPause=0, onGameOver=2, onLevelClear=0,
 			// onRewardVideo=5. A reply with fewer than five fields throws IndexOutOfRangeException
 			// below.
-			string[] adPositions = null;
 			//variable adPositions is used to break the server response into the ad order id's
-			adPositions = response.Split (',');
+			string[] adPositions = response.Split (',');
 
 			//preferences are used in the secondary class to show the ad
 			PlayerPrefs.SetString ("onLoad", adPositions[onLoadPlace]);

@@ -103,7 +103,7 @@ public class MarineTroopHitDownRun : MonoBehaviour
                 // frames that is about every 0.5 s at 60 fps.
                 if (hit.transform.tag == "Player" && counter >= 30)
 				{
-					clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation) as Rigidbody;
+					clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation);
 					// forward is not normalised, so the force grows with distance: 10 units away
 					// gives 10 × 16000 = 160000.
 					clone.AddForce(forward * bulletSpeed);
@@ -149,7 +149,7 @@ public class MarineTroopHitDownRun : MonoBehaviour
 
 				if (hit.transform.tag == "Player" && counter >= 30)
 				{
-					clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation) as Rigidbody;
+					clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation);
 					clone.AddForce(forward * bulletSpeed);
 					if (counter < 50) 
 					{

@@ -70,7 +70,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 	}
     void Spark()
     {
-        GameObject clone = Instantiate(flame, flamePos.transform.position, flamePos.transform.rotation) as GameObject;
+        GameObject clone = Instantiate(flame, flamePos.transform.position, flamePos.transform.rotation);
         Destroy(clone, 0.06f);
     }
 	void Update() {

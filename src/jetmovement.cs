@@ -78,11 +78,11 @@ public class jetmovement : MonoBehaviour
 				
 			}
 						
-			clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation) as Rigidbody;  // who is goin to do that, its psoitiion and rotation
+			clone = Instantiate (bullet, MuzzlePos.position, MuzzlePos.rotation);  // who is goin to do that, its psoitiion and rotation
 
 			clone.AddForce(trajectory * bulletSpeed); // fire the bullet
 			
-			GameObject gunBarrel = Instantiate(Muzzle, MuzzlePos.transform.position, MuzzlePos.transform.rotation) as GameObject; // create the flash down there
+			GameObject gunBarrel = Instantiate(Muzzle, MuzzlePos.transform.position, MuzzlePos.transform.rotation); // create the flash down there
 			
 					
 			Destroy(gunBarrel, .1f); // kill the flash after a little while ! set to 0.1 seconds

@@ -60,9 +60,8 @@ public class tankAttackcode : MonoBehaviour {
 			}
 			if(distance < attackDistance)
 			{ 
-				Vector3 temp2;
-				temp2 = target.position;
-				temp2.y -= (float)(0.1);
+				Vector3 temp2 = target.position;
+				temp2.y -= 0.1f;
 				// fwd is not normalized, so launch force grows with range. At 20 units with
 				// bulletSpeed 16000 the force is 320000.
 				Vector3 fwd = (temp2-gunEnd.transform.position);
@@ -83,9 +82,9 @@ public class tankAttackcode : MonoBehaviour {
 				if(counter>=attackCounter){
 					if(counter<attackCounter+10)
 					{ 
-						clone = (Rigidbody)Instantiate(bullet, MuzzlePos.position, MuzzlePos.rotation);
+						clone = Instantiate(bullet, MuzzlePos.position, MuzzlePos.rotation);
 						clone.AddForce(fwd * bulletSpeed); 
-						GameObject insMuzzle1 = (GameObject)Instantiate(Muzzle, MuzzlePos.transform.position, MuzzlePos.transform.rotation);
+						GameObject insMuzzle1 = Instantiate(Muzzle, MuzzlePos.transform.position, MuzzlePos.transform.rotation);
 						Destroy(insMuzzle1, 0.1f);
 							// Static flag shared by every tank.
 							isDrawBloodTexture1 = true;
