@@ -170,7 +170,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
             // Called every attacking frame, so each frame schedules a flame half a second later.
             Invoke("Spark", 0.5f);
 
-            Vector3 forward = (player).transform.position - transform.position;
+            Vector3 forward = player.position - transform.position;
 			RaycastHit hit = new RaycastHit();
 			// The integer overload excludes the upper bound, giving 0 to 4, so the branch below
 			// runs about one frame in five.

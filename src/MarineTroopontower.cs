@@ -157,7 +157,7 @@ public class MarineTroopontower : MonoBehaviour {
 		{
 			Invoke("Spark", 0.5f);
 			
-			Vector3 forward = (player).transform.position - transform.position;
+			Vector3 forward = player.position - transform.position;
 			RaycastHit hit = new RaycastHit();
 			// 0 to 4, so the block after the damage check runs about one frame in five.
 			int nr = Random.Range(0, 5);
